@@ -16,9 +16,9 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* managedHandle;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -31,8 +31,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_amsg_exit",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -49,8 +49,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "Sleep",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -62,8 +62,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcm90",
+        EntryPoint = "ThrowModuleLoadException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -78,8 +78,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcm90",
+        EntryPoint = "ThrowModuleLoadExceptionMessage",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -93,8 +93,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "InvokeNativeRoutine",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -106,8 +106,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcm90",
+        EntryPoint = "ThrowNestedModuleLoadException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -122,8 +122,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcm90",
+        EntryPoint = "RegisterModuleUninitializer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -137,8 +137,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_cexit",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -150,8 +150,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "terminate",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -163,8 +163,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_encode_pointer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -176,8 +176,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_decode_pointer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -189,8 +189,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_encoded_null",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -202,8 +202,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ReleaseFacet",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -215,8 +215,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructStringCopy",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -231,8 +231,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -244,8 +244,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetStringChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -257,8 +257,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "new",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -270,8 +270,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "delete",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -283,8 +283,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "FreeMemory",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -296,8 +296,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "AcquireLock",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -309,8 +309,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "ReleaseLock",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -322,8 +322,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructExceptionCopy",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -338,8 +338,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -351,8 +351,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "abort",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -364,8 +364,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__FrameUnwindFilter",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -377,8 +377,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyWideFormatStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -390,8 +390,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "AssignWideStringChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -406,8 +406,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteIntToStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -422,8 +422,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SeekStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -438,8 +438,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructWideFormatStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -454,8 +454,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "InitWideFormatStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -472,8 +472,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "StreamFill",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -485,8 +485,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "PutStreamChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -502,8 +502,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "StreamWidth",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -515,8 +515,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SetStreamWidth",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -531,8 +531,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "LockStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -544,8 +544,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetTiedStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -557,8 +557,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "IsStreamGood",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -571,8 +571,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "UnlockStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -584,8 +584,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "IsUncaughtException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -598,8 +598,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetStreamFlags",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -611,8 +611,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "FinishStreamOutput",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -624,8 +624,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "CharValuesEqual",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -641,8 +641,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "PutStreamChar",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -657,8 +657,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "EndLine",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -670,8 +670,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructStreamState",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -683,8 +683,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructOutputStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -701,8 +701,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyOutputStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -714,8 +714,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructStrStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -732,8 +732,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyStrStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -745,8 +745,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -758,8 +758,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SetStreamState",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -775,8 +775,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ClearStreamState",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -792,8 +792,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "FlushStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -805,8 +805,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "WriteFile",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -824,8 +824,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "itoa",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -841,8 +841,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "GetTickCount",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -854,8 +854,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "CreateFileW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -875,8 +875,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyStreamState",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -888,8 +888,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "LeaveCriticalSection",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -901,8 +901,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "EnterCriticalSection",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -914,8 +914,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "DeleteCriticalSection",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -927,8 +927,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "InitializeCriticalSection",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -940,8 +940,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetWideStringChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -953,8 +953,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -969,8 +969,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -982,8 +982,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetExceptionMessage",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -995,8 +995,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__CxxUnregisterExceptionObject",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1008,8 +1008,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__CxxQueryExceptionSize",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1021,8 +1021,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__CxxDetectRethrow",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1034,8 +1034,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__CxxRegisterExceptionObject",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1050,8 +1050,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "__CxxExceptionFilter",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1068,8 +1068,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "ConvertToUnsigned",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1081,8 +1081,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConcatWideStrings",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1098,8 +1098,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "GetFileAttributesW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1111,8 +1111,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "wcsncpy",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1128,8 +1128,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_wsplitpath",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1147,8 +1147,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "GetModuleFileNameW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1164,8 +1164,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "AssignWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1180,8 +1180,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructWideStringChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1196,8 +1196,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyStringStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1209,8 +1209,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SetStreamFill",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1225,8 +1225,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteShortToStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1241,8 +1241,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteUIntToStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1257,8 +1257,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteUIntToWideStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1273,8 +1273,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructWideStringStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1290,8 +1290,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetWideStringStreamText",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1306,8 +1306,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructStringStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1322,8 +1322,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "InitStringStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1340,8 +1340,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyStringStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1353,8 +1353,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WideStreamFill",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1367,8 +1367,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "PutWideStreamChars",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1384,8 +1384,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WidenChar",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1401,8 +1401,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetFacetCategory",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1417,8 +1417,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "PutWideStreamChar",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1433,8 +1433,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetLocaleIdValue",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1446,8 +1446,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetLocaleFacet",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1462,8 +1462,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructBadCast",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1478,8 +1478,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyBadCast",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1491,8 +1491,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructBadCastCopy",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1507,8 +1507,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WideCharValuesEqual",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1524,8 +1524,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "FinishWideStreamOutput",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1537,8 +1537,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "LockWideStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1550,8 +1550,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "UnlockWideStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1563,8 +1563,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetWideStreamBuffer",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1576,8 +1576,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SetWideStreamState",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1593,8 +1593,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "FlushWideStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1606,8 +1606,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetTiedWideStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1619,8 +1619,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "GetStreamLocale",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1635,8 +1635,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "RegisterNativeFacet",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1648,8 +1648,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_invalid_parameter_noinfo",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1661,8 +1661,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "user32",
+        EntryPoint = "PostMessageW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1679,8 +1679,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1695,8 +1695,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyWideStringStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1708,8 +1708,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SetStreamFlags",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1725,8 +1725,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1738,8 +1738,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "InterlockedDecrement",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1751,8 +1751,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "InterlockedIncrement",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1764,8 +1764,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "ResetEvent",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1777,8 +1777,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "SetEvent",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1790,8 +1790,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "CreateEventW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1808,8 +1808,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "CloseHandle",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1821,8 +1821,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "WaitForSingleObject",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1837,8 +1837,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "DestroyLocale",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1850,8 +1850,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "AllocateMemory",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1863,8 +1863,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "GetWideStringLength",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1876,8 +1876,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "AssignString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1892,8 +1892,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1908,8 +1908,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructEmptyString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1921,8 +1921,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "MultiByteToWideChar",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1941,8 +1941,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "WideCharToMultiByte",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -1963,8 +1963,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "memmove_s",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -1981,8 +1981,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructExceptionMessage",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -1997,8 +1997,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_CxxThrowException",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2013,8 +2013,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_purecall",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -2026,8 +2026,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "winusb",
+        EntryPoint = "WinUsb_SetPipePolicy",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2045,8 +2045,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "winusb",
+        EntryPoint = "WinUsb_WritePipe",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2065,8 +2065,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "winusb",
+        EntryPoint = "WinUsb_ReadPipe",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2085,8 +2085,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "AppendWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -2101,8 +2101,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "SwapWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -2117,8 +2117,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "ConstructEmptyWideString",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -2130,8 +2130,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "winusb",
+        EntryPoint = "WinUsb_Free",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2143,8 +2143,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "winusb",
+        EntryPoint = "WinUsb_Initialize",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2159,8 +2159,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "setupapi",
+        EntryPoint = "SetupDiDestroyDeviceInfoList",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2172,8 +2172,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "LocalFree",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2185,8 +2185,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "kernel32",
+        EntryPoint = "LocalAlloc",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2198,8 +2198,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "setupapi",
+        EntryPoint = "SetupDiGetDeviceInterfaceDetailW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2218,8 +2218,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "setupapi",
+        EntryPoint = "SetupDiEnumDeviceInterfaces",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2237,8 +2237,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "setupapi",
+        EntryPoint = "SetupDiGetClassDevsW",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall,
         PreserveSig = true
@@ -2255,8 +2255,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "strlen",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
@@ -2268,8 +2268,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcp90",
+        EntryPoint = "WriteIntToWideStream",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall,
         PreserveSig = true
@@ -2284,8 +2284,8 @@ internal partial class Module1 {
 
     [System.Security.SuppressUnmanagedCodeSecurity]
     [System.Runtime.InteropServices.DllImport(
-        "",
-        EntryPoint = "",
+        "msvcr90",
+        EntryPoint = "_heapchk",
         SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl,
         PreserveSig = true
