@@ -3,10 +3,12 @@
  * does that native's work on this platform; FastScan.dll.config maps the Windows names to this
  * library. abort comes from the C library itself, which this library loads. */
 #define _GNU_SOURCE
+#include <errno.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
+#include <string.h>
 #include <time.h>
 #include <unistd.h>
 
@@ -41,3 +43,25 @@ void *new(unsigned size) { return malloc(size ? size : 1); }
 void delete(void *p) { free(p); }
 void *AllocateMemory(unsigned size) { return malloc(size ? size : 1); }
 void FreeMemory(void *p) { free(p); }
+
+int memmove_s(void *dest, unsigned size, const void *src, unsigned count) {
+    if (count == 0) return 0;
+    if (dest == NULL || src == NULL) return EINVAL;
+    if (size < count) return ERANGE;
+    memmove(dest, src, count);
+    return 0;
+}
+
+int WINAPI InterlockedIncrement(int *value) { return __atomic_add_fetch(value, 1, __ATOMIC_SEQ_CST); }
+int WINAPI InterlockedDecrement(int *value) { return __atomic_sub_fetch(value, 1, __ATOMIC_SEQ_CST); }
+
+void WINAPI Sleep(unsigned ms) {
+    struct timespec t = { ms / 1000, (long)(ms % 1000) * 1000000 };
+    nanosleep(&t, NULL);
+}
+
+unsigned WINAPI GetTickCount(void) {
+    struct timespec t;
+    clock_gettime(CLOCK_MONOTONIC, &t);
+    return (unsigned)t.tv_sec * 1000u + (unsigned)(t.tv_nsec / 1000000);
+}
