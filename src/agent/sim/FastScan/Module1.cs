@@ -67,10 +67,11 @@ internal partial class Module1 {
         fn = true;
 
         SetGCHandleTarget((NativeHandle*)c, "The C++ module failed to load during process initialization.\n");
-        var locked = TryEnterMonitor();
+        var locked = false;
 
         try {
             _initatexit_m();
+            locked = TryEnterMonitor();
             fh = true;
         } finally {
             if (locked) {
