@@ -57,7 +57,7 @@ int WINAPI InterlockedDecrement(int *value) { return __atomic_sub_fetch(value, 1
 
 void WINAPI Sleep(unsigned ms) {
     struct timespec t = { ms / 1000, (long)(ms % 1000) * 1000000 };
-    nanosleep(&t, NULL);
+    while (nanosleep(&t, &t) != 0 && errno == EINTR) continue;
 }
 
 unsigned WINAPI GetTickCount(void) {

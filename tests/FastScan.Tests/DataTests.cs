@@ -185,10 +185,21 @@ public unsafe class BlockAndPointerTests {
 public unsafe class ModuleServiceTests {
     [Xunit.Fact]
     public void TickCountIsSavedAndDoesNotGoBack() {
+        // The runtime signals this thread while another one collects: the sleep must still last.
+        var collecting = true;
+        var collector = new System.Threading.Thread(() => {
+            while (System.Threading.Volatile.Read(ref collecting)) {
+                System.GC.Collect();
+                System.Threading.Thread.Sleep(1);
+            }
+        });
+        collector.Start();
         Module1.UpdateTickCount();
         var first = Module1.ij;
         Module1.Sleep(20);
         Module1.UpdateTickCount();
+        System.Threading.Volatile.Write(ref collecting, false);
+        collector.Join();
         Xunit.Assert.InRange(Module1.ij - first, 15u, 5000u);
     }
 
