@@ -156,7 +156,7 @@ public unsafe class LockAndHandleTests {
     }
 
     [Xunit.Fact]
-    public void IosBaseIsSetToHexadecimalWithinTheBaseField() {
+    public void IosBaseIsSetToDecimalWithinTheBaseField() {
         var flags = stackalloc int[16];
         var ios = (std.ios_base*)flags;
         Module1.SetStreamFlags(ios, 0x4001 | 0x400, -1);
