@@ -19,7 +19,7 @@ public unsafe class StartTests {
 
         Xunit.Assert.Equal(new[] { 2, 1 }, ran);
         Xunit.Assert.Equal(0, Module1.fk);
-        Xunit.Assert.False(Module1.fh);
+        Xunit.Assert.False(Module1.processPartInitialized);
         ModuleState.Restart();
     }
 

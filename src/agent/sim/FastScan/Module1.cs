@@ -6,9 +6,9 @@ internal partial class Module1 {
     internal static uint __native_dllmain_reason = 0xffffffff;
     internal static uint __native_vcclrit_reason = 0xffffffff;
     internal static __enative_startup_state __native_startup_state;
-    internal static bool fh;
-    internal static bool fj;
-    internal static bool fn;
+    internal static bool processPartInitialized;
+    internal static bool appDomainPartInitialized;
+    internal static bool nativePartInitialized;
     // Tables of encoded pointers, held as void*: Debian's Mono 6.8 aborts (metadata.c:3035) on any
     // value typed as a pointer to a function pointer.
     internal static unsafe void* fs;
@@ -54,17 +54,17 @@ internal partial class Module1 {
     }
 
     // The module has a process-wide part (its exit table) to initialize.
-    internal static bool ot() { return true; }
+    internal static bool HasProcessPart() { return true; }
 
     // The module has a native part (its C runtime) to initialize.
-    internal static bool ou() { return true; }
+    internal static bool HasNativePart() { return true; }
 
     internal static unsafe void pl(b.LanguageSupport* c) {
         ReportAppDomainInitFailure(c);
 
         SetGCHandleTarget((NativeHandle*)c, "The C++ module failed to load during native initialization.\n");
         __native_startup_state = __enative_startup_state.__initialized;
-        fn = true;
+        nativePartInitialized = true;
 
         SetGCHandleTarget((NativeHandle*)c, "The C++ module failed to load during process initialization.\n");
         var locked = false;
@@ -72,7 +72,7 @@ internal partial class Module1 {
         try {
             _initatexit_m();
             locked = TryEnterMonitor();
-            fh = true;
+            processPartInitialized = true;
         } finally {
             if (locked) {
                 TryExitMonitor();
@@ -85,7 +85,7 @@ internal partial class Module1 {
 
         try {
             _initatexit_app_domain();
-            fj = true;
+            appDomainPartInitialized = true;
         } finally {
             LeaveInitScope();
         }

@@ -2342,8 +2342,8 @@ internal partial class Module1 {
     internal static bool ShouldRunAtExit() {
         byte result;
 
-        if (((ot() && !fh) ||
-            (ou() && !fj && (__native_startup_state ==
+        if (((HasProcessPart() && !processPartInitialized) ||
+            (HasNativePart() && !appDomainPartInitialized && (__native_startup_state ==
                 __enative_startup_state.__uninitialized))
              ? 1 : 0) != 0) {
             result = 1;
@@ -2399,18 +2399,18 @@ internal partial class Module1 {
 
     internal static unsafe int OnProcessExit(void* cookie) {
         _exit_callback();
-        fh = false;
+        processPartInitialized = false;
 
-        if (fn) {
+        if (nativePartInitialized) {
             _cexit();
 
             __native_startup_state =
                 __enative_startup_state.__uninitialized;
 
-            fn = false;
+            nativePartInitialized = false;
         }
 
-        fj = false;
+        appDomainPartInitialized = false;
         return 0;
     }
 
