@@ -11,9 +11,9 @@ internal partial class Module1 {
     internal static bool nativePartInitialized;
     // Tables of encoded pointers, held as void*: Debian's Mono 6.8 aborts (metadata.c:3035) on any
     // value typed as a pointer to a function pointer.
-    internal static unsafe void* fs;
-    internal static unsafe void* ft;
-    internal static uint fr;
+    internal static unsafe void* __onexitbegin_m;
+    internal static unsafe void* __onexitend_m;
+    internal static uint __exit_list_size;
     internal static uint ij;
     internal static uint[] crcTable;
 
@@ -126,7 +126,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void _exit_callback() {
-        RunExitList(ref fs, ref ft);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     // Runs an exit table's entries, last registered first, then frees it and clears its pointers.

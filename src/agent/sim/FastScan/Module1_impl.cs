@@ -2613,11 +2613,11 @@ internal partial class Module1 {
         if (EnterInitScopeAndCheck() == expected) {
             var buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
 
-            fs = (delegate*<void>*)_encode_pointer(
+            __onexitbegin_m = _encode_pointer(
                 buffer.ToPointer());
 
-            ft = fs;
-            fr = 0x20;
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 0x20;
             result = 1;
         }
 
@@ -2633,7 +2633,6 @@ internal partial class Module1 {
                 System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
 
             __onexitbegin_app_domain =
-                (delegate*<void>*)
                 _encode_pointer(buffer.ToPointer());
 
             __onexitend_app_domain = __onexitbegin_app_domain;
