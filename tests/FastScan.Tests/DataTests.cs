@@ -195,12 +195,12 @@ public unsafe class ModuleServiceTests {
         });
         collector.Start();
         Module1.UpdateTickCount();
-        var first = Module1.ij;
+        var first = Module1.tickCount;
         Module1.Sleep(20);
         Module1.UpdateTickCount();
         System.Threading.Volatile.Write(ref collecting, false);
         collector.Join();
-        Xunit.Assert.InRange(Module1.ij - first, 15u, 5000u);
+        Xunit.Assert.InRange(Module1.tickCount - first, 15u, 5000u);
     }
 
     [Xunit.Fact]

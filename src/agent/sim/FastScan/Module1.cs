@@ -14,7 +14,7 @@ internal partial class Module1 {
     internal static unsafe void* __onexitbegin_m;
     internal static unsafe void* __onexitend_m;
     internal static uint __exit_list_size;
-    internal static uint ij;
+    internal static uint tickCount;
     internal static uint[] crcTable;
 
     // The runtime initializes a mixed module on its first use: so does this one.

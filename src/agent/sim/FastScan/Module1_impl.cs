@@ -2744,7 +2744,7 @@ internal partial class Module1 {
     }
 
     internal static void UpdateTickCount() {
-        ij = GetTickCount();
+        tickCount = GetTickCount();
     }
 
     internal static unsafe void WriteLogMessage(sbyte* group, sbyte* msg) {
