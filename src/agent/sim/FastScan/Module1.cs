@@ -146,11 +146,11 @@ internal partial class Module1 {
         end = null;
     }
 
-    internal static unsafe void qn(std._Fac_node* c) {
-        delete((void*)ReleaseFacet(*(std.locale.facet**)((nint)c + 4)));
+    internal static unsafe void DestroyFacetNode(std._Fac_node* c) {
+        delete(ReleaseFacet(*(std.locale.facet**)((nint)c + 4)));
     }
 
-    internal static unsafe uint ze(byte* data, uint len) {
+    internal static unsafe uint ComputeCrc32(byte* data, uint len) {
         if (crcTable == null) {
             var table = new uint[256];
 

@@ -2678,7 +2678,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* FreeFacetNode(std._Fac_node* c, uint n) {
-        qn(c);
+        DestroyFacetNode(c);
 
         if ((n & 1) != 0) {
             delete((void*)c);
@@ -3188,7 +3188,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe uint ComputeCrc(byte* data, uint len) {
-        uint crc = ze(data, len);
+        uint crc = ComputeCrc32(data, len);
         return crc;
     }
 }
