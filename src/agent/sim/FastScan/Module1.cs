@@ -1,5 +1,5 @@
-// The members of Module1 that Module1_impl.cs uses and does not hold: the module's start, its exit
-// tables, the facet list's node, and the data routines behind CRC-32, the ring buffer, blobs and the log.
+// The module's start and its parts' state, its exit tables, the facet list, and the data routines
+// behind CRC-32, the ring buffer, blobs and the log.
 internal partial class Module1 {
     internal static unsafe std._Fac_node* go;
     internal static int fk;
